@@ -1,0 +1,1 @@
+CREATE TABLE ProductionComponents (Id TEXT PRIMARY KEY, Code TEXT NOT NULL, Name TEXT NOT NULL);

@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Gantry.WebApp
+{
+    public class GantryWebSharedModule : AbpModule
+    {
+    }
+}

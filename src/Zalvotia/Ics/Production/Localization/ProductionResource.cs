@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.Production.Localization
+{
+    public class ProductionResource
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Production
+{
+    public class ProductionApplicationContractsModule : AbpModule
+    {
+    }
+}
